@@ -1,0 +1,137 @@
+using System.Web.Mvc;
+using MVCRadGrid.Models;
+using System.Linq;
+using System.Linq.Expressions;
+using System.Linq.Dynamic;
+using System.Web.Routing;
+using System;
+using System.Threading;
+
+namespace MVCRadGrid.Controllers
+{
+    [HandleError]
+    public class HomeController : Controller
+    {
+
+        private IQueryable Employees
+        {
+            get
+            {
+                if (Session["Employees"] == null)
+                {
+                    Session["Employees"] = new DataClasses1DataContext().LargeEmployees.AsQueryable();
+                }
+                IQueryable m = (IQueryable)Session["Employees"];
+                if (Session["ColumnToSort"] != null)
+                {
+                    m = m.OrderBy((string)Session["ColumnToSort"]);
+                }                
+                Session["PageSize"] = 10;
+                return m.Skip((int)Session["CurrentPageIndex"] * (int)Session["PageSize"]).Take((int)Session["PageSize"]);
+            }
+            set
+            {
+                Session["Employees"] = value;
+            }
+        }
+
+        public ActionResult Index()
+        {
+            ViewData["Title"] = "Home Page";
+            ViewData["Message"] = "Welcome to ASP.NET MVC!";
+            Session["CurrentPageIndex"] = 0;            
+            return View("Index", Employees);
+        }
+        
+        public ActionResult Sort(string columnName)
+        {            
+            Session["ColumnToSort"] = columnName;           
+            Session["ItemToEdit"] = null;
+            return View("Index", Employees);
+        }
+
+        public ActionResult Page(int index)
+        {
+            System.Threading.Thread.Sleep(500);
+
+            Session["CurrentPageIndex"] = index;            
+            Session["ItemToEdit"] = null;
+            return View("Index", Employees);
+        }
+
+        public ActionResult Cancel()
+        {
+            Session["ItemToEdit"] = null;
+
+            return View("Index", Employees);
+        }
+
+        public ActionResult CancelInsert()
+        {
+            Session["InitInsert"] = null;
+
+            return View("Index", Employees);
+        }
+
+        public ActionResult Select(string itemIndex)
+        {
+            Session["ItemToSelect"] = itemIndex;            
+            return View("Index", Employees);
+        }
+
+        public ActionResult InitInsert()
+        {
+            Session["InitInsert"] = true;
+            Session["ItemToEdit"] = null;            
+            return View("Index", Employees);
+        }
+
+        public ActionResult Edit(string itemIndex, int id)
+        {
+            Session["EmployeeID"] = id;
+            Session["ItemToEdit"] = itemIndex;            
+            Session["InitInsert"] = null;
+            return View("Index", Employees);
+        }
+
+        public ActionResult Update()
+        {
+            DataClasses1DataContext n = new DataClasses1DataContext();                        
+            LargeEmployee m = n.LargeEmployees.Where(g => g.EmployeeID==(int) Session["EmployeeID"]).FirstOrDefault();            
+            UpdateModel(m, Request.Form.AllKeys.Where(e => (e.Equals("EmployeeID") || e.Equals("FirstName") || e.Equals("LastName"))).ToArray());
+            n.SubmitChanges();            
+            Session["Employees"] = Session["EmployeeID"] = Session["ItemToEdit"] = null;
+            return View("Index", Employees);
+        }               
+
+        public ActionResult Insert()
+        {
+            DataClasses1DataContext context = new DataClasses1DataContext();
+            LargeEmployee order = new LargeEmployee();
+            UpdateModel(order, Request.Form.AllKeys.Where(e => (e.Equals("EmployeeID") || e.Equals("FirstName") || e.Equals("LastName"))).ToArray());
+            context.LargeEmployees.InsertOnSubmit(order);            
+            context.SubmitChanges();
+            Session["Employees"] = null;
+            Session["InitInsert"] = null;
+            return View("Index", Employees);
+        }
+
+        public ActionResult Delete(int? id)
+        {            
+            DataClasses1DataContext n = new DataClasses1DataContext();            
+            LargeEmployee m = n.LargeEmployees.Where(g => g.EmployeeID == id).FirstOrDefault();            
+            n.LargeEmployees.DeleteOnSubmit(m);
+            n.SubmitChanges();
+            Session["Employees"] = null;
+            Session["ItemToEdit"] = null;
+            return View("Index", Employees);
+        }
+
+        public ActionResult About()
+        {
+            ViewData["Title"] = "About Page";
+
+            return View();
+        }
+    }
+}
