@@ -2,7 +2,7 @@ using System.Web.Mvc;
 using MVCRadGrid.Models;
 using System.Linq;
 using System.Linq.Expressions;
-using System.Linq.Dynamic;
+using System.Linq.Dynamic.Core;
 using System.Web.Routing;
 using System;
 using System.Threading;

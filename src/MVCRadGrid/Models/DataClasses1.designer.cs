@@ -46,5 +46,18 @@ namespace MVCRadGrid.Models
 			}
 		}
 	}
+
+	[Table(Name="LargeEmployees")]
+	public class LargeEmployee
+	{
+		[Column(IsPrimaryKey=true)]
+		public int EmployeeID { get; set; }
+
+		[Column]
+		public string FirstName { get; set; }
+
+		[Column]
+		public string LastName { get; set; }
+	}
 }
 #pragma warning restore 1591

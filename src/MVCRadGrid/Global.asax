@@ -1,0 +1,1 @@
+<%@ Application Inherits="MVCRadGrid.MvcApplication" Language="C#" %>
