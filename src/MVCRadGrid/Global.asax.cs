@@ -7,6 +7,7 @@ namespace MVCRadGrid
     {
         protected void Application_Start()
         {
+            RouteTable.Routes.IgnoreRoute("{resource}.axd/{*pathInfo}");
             RouteTable.Routes.MapRoute("Default", "{controller}/{action}/{id}",
                 new { controller = "Home", action = "Index", id = UrlParameter.Optional });
         }

@@ -27,7 +27,7 @@ namespace MVCRadGrid.Controllers
                     m = m.OrderBy((string)Session["ColumnToSort"]);
                 }                
                 Session["PageSize"] = 10;
-                return m.Skip((int)Session["CurrentPageIndex"] * (int)Session["PageSize"]).Take((int)Session["PageSize"]);
+                return m.Skip((int)(Session["CurrentPageIndex"] ?? 0) * (int)Session["PageSize"]).Take((int)Session["PageSize"]);
             }
             set
             {
@@ -45,7 +45,7 @@ namespace MVCRadGrid.Controllers
         
         public ActionResult Sort(string columnName)
         {            
-            Session["ColumnToSort"] = columnName;           
+            Session["ColumnToSort"] = typeof(LargeEmployee).GetProperty(columnName ?? "") != null ? columnName : null;           
             Session["ItemToEdit"] = null;
             return View("Index", Employees);
         }
