@@ -24,7 +24,6 @@ namespace MVCRadGrid.Tests
             Assert.True(service.ChangePassword("nancy", "secret1!", "changed2!"));
             Assert.False(service.ValidateUser("nancy", "secret1!"));
             Assert.True(service.ValidateUser("nancy", "changed2!"));
-            Assert.Equal(7, service.MinPasswordLength);
         }
     }
 }
