@@ -21,13 +21,13 @@ namespace MVCRadGrid.Controllers
                 {
                     Session["Employees"] = new DataClasses1DataContext().LargeEmployees.AsQueryable();
                 }
-                IQueryable m = (IQueryable)Session["Employees"];
+                IQueryable employees = (IQueryable)Session["Employees"];
                 if (Session["ColumnToSort"] != null)
                 {
-                    m = m.OrderBy((string)Session["ColumnToSort"]);
+                    employees = employees.OrderBy((string)Session["ColumnToSort"]);
                 }                
                 Session["PageSize"] = 10;
-                return m.Skip((int)(Session["CurrentPageIndex"] ?? 0) * (int)Session["PageSize"]).Take((int)Session["PageSize"]);
+                return employees.Skip((int)(Session["CurrentPageIndex"] ?? 0) * (int)Session["PageSize"]).Take((int)Session["PageSize"]);
             }
             set
             {
@@ -96,10 +96,10 @@ namespace MVCRadGrid.Controllers
 
         public ActionResult Update()
         {
-            DataClasses1DataContext n = new DataClasses1DataContext();                        
-            LargeEmployee m = n.LargeEmployees.Where(g => g.EmployeeID==(int) Session["EmployeeID"]).FirstOrDefault();            
-            UpdateModel(m, Request.Form.AllKeys.Where(e => (e.Equals("EmployeeID") || e.Equals("FirstName") || e.Equals("LastName"))).ToArray());
-            n.SubmitChanges();            
+            DataClasses1DataContext context = new DataClasses1DataContext();                        
+            LargeEmployee employee = context.LargeEmployees.Where(g => g.EmployeeID==(int) Session["EmployeeID"]).FirstOrDefault();            
+            UpdateModel(employee, Request.Form.AllKeys.Where(e => (e.Equals("EmployeeID") || e.Equals("FirstName") || e.Equals("LastName"))).ToArray());
+            context.SubmitChanges();            
             Session["Employees"] = Session["EmployeeID"] = Session["ItemToEdit"] = null;
             return View("Index", Employees);
         }               
@@ -107,9 +107,9 @@ namespace MVCRadGrid.Controllers
         public ActionResult Insert()
         {
             DataClasses1DataContext context = new DataClasses1DataContext();
-            LargeEmployee order = new LargeEmployee();
-            UpdateModel(order, Request.Form.AllKeys.Where(e => (e.Equals("EmployeeID") || e.Equals("FirstName") || e.Equals("LastName"))).ToArray());
-            context.LargeEmployees.InsertOnSubmit(order);            
+            LargeEmployee employee = new LargeEmployee();
+            UpdateModel(employee, Request.Form.AllKeys.Where(e => (e.Equals("EmployeeID") || e.Equals("FirstName") || e.Equals("LastName"))).ToArray());
+            context.LargeEmployees.InsertOnSubmit(employee);            
             context.SubmitChanges();
             Session["Employees"] = null;
             Session["InitInsert"] = null;
@@ -118,10 +118,10 @@ namespace MVCRadGrid.Controllers
 
         public ActionResult Delete(int? id)
         {            
-            DataClasses1DataContext n = new DataClasses1DataContext();            
-            LargeEmployee m = n.LargeEmployees.Where(g => g.EmployeeID == id).FirstOrDefault();            
-            n.LargeEmployees.DeleteOnSubmit(m);
-            n.SubmitChanges();
+            DataClasses1DataContext context = new DataClasses1DataContext();            
+            LargeEmployee employee = context.LargeEmployees.Where(g => g.EmployeeID == id).FirstOrDefault();            
+            context.LargeEmployees.DeleteOnSubmit(employee);
+            context.SubmitChanges();
             Session["Employees"] = null;
             Session["ItemToEdit"] = null;
             return View("Index", Employees);
